@@ -6,6 +6,8 @@ namespace ValviLor.Views;
 
 public partial class Novena : ContentPage
 {
+    private Label TituloPaginaMisterio0, TituloPaginaMisterio1, TituloPaginaMisterio2, TituloPaginaMisterio3, Consideracion, Gozo1, Gozo2, Gozo3;
+
     private VerticalStackLayout CreateNovenaContent()
     {
         Label Gloria32 = CreateLabel(nameof(NovenaVM.Gloria), Color.FromArgb("#8B0000"));

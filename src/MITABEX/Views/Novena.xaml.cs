@@ -1,13 +1,8 @@
 using CommunityToolkit.Maui.Core.Primitives;
 using Microsoft.Maui.Controls.Shapes;
-using ValviLor.Data;
-using ValviLor.Funciones;
 using ValviLor.Helpers;
-using ValviLor.Localizacion;
 using ValviLor.Services.AudioServices;
 using ValviLor.ViewModels;
-using ValviLor.ViewModels.DataBase;
-using ValviLor.Views.Modals;
 using System.Collections;
 using static ValviLor.Helpers.AudioHelper;
 using static ValviLor.Views.CarruselMvvmStart;
@@ -32,7 +27,7 @@ namespace ValviLor.Views
 
             BindingContext = new NovenaVM();
             App.Help.PropertyChanged += Help_PropertyChanged;
-
+            IniciarPaginas();
         }
 
         private async void Help_PropertyChanged(object? sender, PropertyChangedEventArgs e )
@@ -299,6 +294,43 @@ namespace ValviLor.Views
                 Console.WriteLine($"Error: {ex.Message}");
 
             }
+        }
+
+        // Primer paso de cada página del carrusel; un paso entre dos páginas queda en la anterior.
+        private static readonly int[] PrimerPasoDePagina = [1, 9, 15, 20, 21, 51];
+
+        private void cambiarPagina(int paso) => Carrusel.Position = Math.Max(0, Array.FindLastIndex(PrimerPasoDePagina, primero => primero <= paso));
+
+        private void ActivarBotonesPlay(bool play = true)
+        {
+            BtnPlay.IsVisible = play;
+            BtnPause.IsVisible = !play;
+        }
+
+        private async void Anterior_Clicked(object? sender, EventArgs e)
+        {
+            ActivarBotonesPlay(false);
+            await AudioService.PreviousAudioFile(App.Help);
+        }
+
+        private async void Play_Clicked(object? sender, EventArgs e)
+        {
+            ActivarBotonesPlay(false);
+            if (App.Help.paso == 0)
+                App.Help.paso = 1;
+            await AudioService.PlayAudioFile(App.Help.paso, App.Help);
+        }
+
+        private async void Pause_Clicked(object? sender, EventArgs e)
+        {
+            ActivarBotonesPlay();
+            await AudioService.PauseAudioFile();
+        }
+
+        private async void Siguiente_Clicked(object? sender, EventArgs e)
+        {
+            ActivarBotonesPlay(false);
+            await AudioService.NextAudioFile(App.Help);
         }
     }
 }

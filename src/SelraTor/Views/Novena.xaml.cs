@@ -1,12 +1,16 @@
+using Microsoft.Maui.Graphics;
 using ValviLor.ViewModels;
 
 namespace ValviLor.Views;
 
 public partial class Novena : ContentPage
 {
-    public Novena()
+    private Label Gozo4, Gozo5, Gozo6, Gozo7, Gozo8, Gozo9, Gozo10, Gozo11, Gozo12, Gozo13;
+
+    // Las páginas del carrusel, y los gozos de cada idioma en teléfonos y tabletas.
+    private void IniciarPaginas()
     {
-        InitializeComponent();        
+        CrearPaginas();
 
         var iso = System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName;
         switch (iso)
@@ -276,4 +280,49 @@ public partial class Novena : ContentPage
 
         return gozo;
     }
+
+    // Las seis páginas, cada una ContentView, ScrollView y VerticalStackLayout de etiquetas, en el orden de la novena:
+    // la señal de la cruz y la oración para todos los días, las nueve avemarías de los nueve meses, la novena con
+    // sus gozos y la oración al Niño Jesús.
+    private void CrearPaginas()
+    {
+        var novena = CreateNovenaContent();
+        var gozos = (Layout)BuildGozoLayout();
+        foreach (var gozo in gozos.Children.ToList())
+        {
+            gozos.Children.Remove(gozo);
+            novena.Add(gozo);
+        }
+        var ven = new Label();
+        var oracionNinoJesus = new Label();
+        TituloPaginaMisterio4 = new Label();
+        TituloPaginaMisterio5 = new Label();
+        Santiguar = new Label();
+        EnlazarEtiquetas(ven, oracionNinoJesus);
+
+        Carrusel.ItemsSource = new[]
+        {
+            Pagina([.. Par("Por la señal de la Santa Cruz", nameof(NovenaVM.Santiguar)), .. Par("Oración para todos los días", nameof(NovenaVM.OracionTodosLosDias)),
+                .. Par("Padre Nuestro", nameof(NovenaVM.PadreNuestro)), .. Par("Ave María", nameof(NovenaVM.AveMaria)), .. Par("Gloria", nameof(NovenaVM.Gloria))]),
+            Pagina([.. Enumerable.Range(1, 5).SelectMany(n => Par($"Ave María ({n} de 9)", nameof(NovenaVM.AveMaria)))]),
+            Pagina([.. Enumerable.Range(6, 4).SelectMany(n => Par($"Ave María ({n} de 9)", nameof(NovenaVM.AveMaria))), .. Par("Gloria", nameof(NovenaVM.Gloria))]),
+            Pagina([.. Par("Padre Nuestro", nameof(NovenaVM.PadreNuestro)), .. Par("Gloria", nameof(NovenaVM.Gloria))]),
+            Pagina(novena.Children.Cast<View>().ToList()),
+            Pagina([TituloPaginaMisterio4, ven, oracionNinoJesus, TituloPaginaMisterio5, Santiguar]),
+        };
+        RefrescarEtiquetasCarrusel();
+        Carrusel.PositionChanged += (sender, e) => RefrescarEtiquetasPaginaActual();
+        cambiarPagina(App.Help.paso);
+    }
+
+    private static ContentView Pagina(List<View> etiquetas)
+    {
+        var pagina = new VerticalStackLayout();
+        foreach (var etiqueta in etiquetas)
+            pagina.Add(etiqueta);
+        return new ContentView { Content = new ScrollView { Content = pagina } };
+    }
+
+    private static Label[] Par(string titulo, string textPath)
+        => [new Label { Text = titulo, TextColor = Colors.DarkBlue, FontSize = 24 }, CreateLabel(textPath, Colors.Black)];
 }

@@ -8,6 +8,8 @@ namespace ValviLor.Views
 {
     public partial class Novena : ContentPage
     {
+        private Label TituloPaginaMisterio4, TituloPaginaMisterio5, Santiguar;
+
         /// <summary>
         /// Enlaza los textos de la novena y el tamaño de letra con el modelo de vista.
         /// </summary>
