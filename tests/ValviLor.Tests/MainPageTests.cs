@@ -1,4 +1,3 @@
-using StandIn;
 using ValviLor.Helpers;
 using ValviLor.ViewModels;
 using ValviLor.Views;
@@ -46,7 +45,7 @@ public class MainPageTests
         phone.Input("4");
         phone.Run(() => App.Help.paso = 20);
 
-        phone = Phone.Start(MauiProgram.CreateMauiApp);
+        phone = Reiniciar();
         Assert.Equal(20, Settings.Paso);
         Assert.Contains("[3] Continuar la novena", phone.Screen());
         Assert.Contains("(página 4 de 6)", phone.Input("3"));

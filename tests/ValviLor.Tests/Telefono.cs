@@ -9,13 +9,23 @@ namespace ValviLor.Tests;
 
 static class Telefono
 {
+    static Phone? anterior;
+
     // A fresh phone with nothing saved, started as the text host starts it.
     public static Phone Arrancar(string idiom = "Phone")
     {
         App.Help.paso = 0;
         AudioService.mediaElement?.Stop();
         Preferences.Clear();
-        return Phone.Start(MauiProgram.CreateMauiApp, idiom);
+        return Reiniciar(idiom);
+    }
+
+    // The app started again, with what it saved, once the last phone's pages are closed.
+    public static Phone Reiniciar(string idiom = "Phone")
+    {
+        while (anterior?.Root.NavigationStack.Count > 1)
+            anterior.Input("back");
+        return anterior = Phone.Start(MauiProgram.CreateMauiApp, idiom);
     }
 
     public static IEnumerable<Label> Etiquetas(Element element) => element switch

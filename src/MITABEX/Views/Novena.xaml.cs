@@ -30,6 +30,13 @@ namespace ValviLor.Views
             IniciarPaginas();
         }
 
+        // Una página cerrada deja de seguir los pasos: solo la novena abierta atiende el paso tras el último.
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            App.Help.PropertyChanged -= Help_PropertyChanged;
+        }
+
         private async void Help_PropertyChanged(object? sender, PropertyChangedEventArgs e )
         {
             if(e.PropertyName == "paso")
@@ -311,6 +318,7 @@ namespace ValviLor.Views
         {
             ActivarBotonesPlay(false);
             await AudioService.PreviousAudioFile(App.Help);
+            ActivarBotonesPlay(AudioService.mediaElement.CurrentState != MediaElementState.Playing);
         }
 
         private async void Play_Clicked(object? sender, EventArgs e)
