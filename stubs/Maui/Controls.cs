@@ -262,3 +262,14 @@ namespace Microsoft.Maui.Controls
         public void Execute(object? parameter) => execute();
     }
 }
+
+// MITABEX/Views/Novena.xaml.cs names these namespaces with a using and uses none of their types.
+namespace Microsoft.Maui.Layouts
+{
+    public interface ILayoutManager { }
+}
+
+namespace Microsoft.Maui.Controls.Shapes
+{
+    public abstract class Shape : View { }
+}

@@ -70,14 +70,3 @@ namespace Plugin.AdMob.Services
 {
     public interface IAppOpenAdService { }
 }
-
-// MITABEX/Views/Novena.xaml.cs names these namespaces with a using and uses none of their types.
-namespace Microsoft.Maui.Layouts
-{
-    public interface ILayoutManager { }
-}
-
-namespace Microsoft.Maui.Controls.Shapes
-{
-    public abstract class Shape : View { }
-}
