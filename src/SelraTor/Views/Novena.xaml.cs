@@ -288,11 +288,6 @@ public partial class Novena : ContentPage
     {
         var novena = CreateNovenaContent();
         var gozos = (Layout)BuildGozoLayout();
-        foreach (var gozo in gozos.Children.ToList())
-        {
-            gozos.Children.Remove(gozo);
-            novena.Add(gozo);
-        }
         var ven = new Label();
         var oracionNinoJesus = new Label();
         TituloPaginaMisterio4 = new Label();
@@ -307,7 +302,7 @@ public partial class Novena : ContentPage
             Pagina([.. Enumerable.Range(1, 5).SelectMany(n => Par($"Ave María ({n} de 9)", nameof(NovenaVM.AveMaria)))]),
             Pagina([.. Enumerable.Range(6, 4).SelectMany(n => Par($"Ave María ({n} de 9)", nameof(NovenaVM.AveMaria))), .. Par("Gloria", nameof(NovenaVM.Gloria))]),
             Pagina([.. Par("Padre Nuestro", nameof(NovenaVM.PadreNuestro)), .. Par("Gloria", nameof(NovenaVM.Gloria))]),
-            Pagina(novena.Children.Cast<View>().ToList()),
+            Pagina([.. novena.Children.Cast<View>(), .. gozos.Children.Cast<View>()]),
             Pagina([TituloPaginaMisterio4, ven, oracionNinoJesus, TituloPaginaMisterio5, Santiguar]),
         };
         RefrescarEtiquetasCarrusel();
@@ -315,11 +310,15 @@ public partial class Novena : ContentPage
         cambiarPagina(App.Help.paso);
     }
 
+    // Cada etiqueta pasa a la página, dejando el contenedor en que la crearon.
     private static ContentView Pagina(List<View> etiquetas)
     {
         var pagina = new VerticalStackLayout();
         foreach (var etiqueta in etiquetas)
+        {
+            (etiqueta.Parent as Layout)?.Children.Remove(etiqueta);
             pagina.Add(etiqueta);
+        }
         return new ContentView { Content = new ScrollView { Content = pagina } };
     }
 
