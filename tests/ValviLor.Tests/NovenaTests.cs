@@ -37,17 +37,34 @@ public class NovenaTests
     }
 
     [Fact]
-    public void En_tableta_y_en_ingles_los_gozos_4_a_13_se_leen_en_ingles()
+    public void Al_volver_a_la_novena_tapada_por_otra_pagina_sigue_los_pasos()
+    {
+        var phone = Arrancar();
+        phone.Input("4");
+        phone.Run(() => phone.Top.Navigation.PushAsync(new Views.SettingsPage()));
+        phone.Input("back");
+
+        phone.Run(() => App.Help.paso = 9);
+
+        Assert.Contains("(página 2 de 6)", phone.Screen());
+        Assert.Equal(9, Settings.Paso);
+    }
+
+    [Theory]
+    [InlineData("en-US")]
+    [InlineData("fil-PH")]
+    public void En_tableta_los_gozos_4_a_13_se_leen_en_el_idioma_del_dispositivo(string idioma)
     {
         var cultura = CultureInfo.CurrentCulture;
-        CultureInfo.CurrentCulture = new CultureInfo("en-US");
+        CultureInfo.CurrentCulture = new CultureInfo(idioma);
         try
         {
             var phone = Arrancar("Tablet");
             phone.Input("4");
             var textos = Etiquetas(phone.Top).Select(l => l.Text).ToList();
-            Assert.Contains(Views.Novena4.Textoen, textos);
-            Assert.Contains(Views.Novena13.Textoen, textos);
+            var (gozo4, gozo13) = idioma == "en-US" ? (Views.Novena4.Textoen, Views.Novena13.Textoen) : (Views.Novena4.Textoph, Views.Novena13.Textoph);
+            Assert.Contains(gozo4, textos);
+            Assert.Contains(gozo13, textos);
             Assert.DoesNotContain(Strings.Textos.Gozo3, textos);
             Assert.Contains(Strings.Textos.Gozo0, textos);
         }

@@ -26,11 +26,17 @@ namespace ValviLor.Views
             InitializeComponent();
 
             BindingContext = new NovenaVM();
-            App.Help.PropertyChanged += Help_PropertyChanged;
             IniciarPaginas();
         }
 
-        // Una página cerrada deja de seguir los pasos: solo la novena abierta atiende el paso tras el último.
+        // La novena sigue los pasos mientras está en pantalla, también al volver a ella.
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            App.Help.PropertyChanged += Help_PropertyChanged;
+        }
+
+        // Una página cerrada o tapada deja de seguir los pasos: solo la novena en pantalla atiende el paso tras el último.
         protected override void OnDisappearing()
         {
             base.OnDisappearing();

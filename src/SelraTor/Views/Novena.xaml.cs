@@ -189,7 +189,7 @@ public partial class Novena : ContentPage
                 }
                 break;
 
-            case "ph":
+            case "fil":
                 if (DeviceInfo.Idiom == DeviceIdiom.Phone)
                 {
                     Gozo4.MaximumWidthRequest = 400;
