@@ -57,13 +57,12 @@ namespace ValviLor.Views
             {
 
 
-                AudioHelper model = (AudioHelper)sender;
                 Settings.Paso = App.Help.paso;
 
                 if (App.Help.paso > 0 && App.Help.paso <=8 )
                 {
-                    var primer = ((ItemsView)Carrusel).ItemsSource as IList;
-                    var contentView = (primer?.Count > 0) ? primer[0] as ContentView : null;
+                    var paginas = Carrusel.ItemsSource as IList;
+                    var contentView = (paginas?.Count > 0) ? paginas[0] as ContentView : null;
                     var scrollView = contentView?.Children[0] as ScrollView;
 
                     if(scrollView != null)
@@ -73,20 +72,16 @@ namespace ValviLor.Views
                         {
                             switch (App.Help.paso) {
                             case 6:
-                                var labeltodo6 = stackpadre.Children[4] as Label;
-                                await scrollView.ScrollToAsync(labeltodo6, ScrollToPosition.Start, true);
+                                await scrollView.ScrollToAsync(stackpadre.Children[4] as Label, ScrollToPosition.Start, true);
                                 break;
                             case 7:
-                                var labeltodo7 = stackpadre.Children[6] as Label;
-                                await scrollView.ScrollToAsync(labeltodo7, ScrollToPosition.Start, true);
+                                await scrollView.ScrollToAsync(stackpadre.Children[6] as Label, ScrollToPosition.Start, true);
                                 break;
                             case 8:
-                                var labeltodo8 = stackpadre.Children[8] as Label;
-                                await scrollView.ScrollToAsync(labeltodo8, ScrollToPosition.Start, true);
+                                await scrollView.ScrollToAsync(stackpadre.Children[8] as Label, ScrollToPosition.Start, true);
                                 break;
                             case 5:
-                                var labeltodo5 = stackpadre.Children[2] as Label;
-                                await scrollView.ScrollToAsync(labeltodo5, ScrollToPosition.Start, true);
+                                await scrollView.ScrollToAsync(stackpadre.Children[2] as Label, ScrollToPosition.Start, true);
                                 break;
                            }
                         }
@@ -94,8 +89,8 @@ namespace ValviLor.Views
                 }
                 if (App.Help.paso > 8 && App.Help.paso <=13)
                 {
-                    var segundo = ((ItemsView)Carrusel).ItemsSource as IList;
-                    var contentView = (segundo?.Count > 0) ? segundo[1] as ContentView : null;
+                    var paginas = Carrusel.ItemsSource as IList;
+                    var contentView = (paginas?.Count > 0) ? paginas[1] as ContentView : null;
                     var scrollView = contentView?.Children[0] as ScrollView;
 
                     if (scrollView != null)
@@ -106,24 +101,19 @@ namespace ValviLor.Views
                             switch (App.Help.paso)
                             {
                                 case 9:
-                                    var lab9 = stackpadre.Children[0] as Label;
-                                    await scrollView.ScrollToAsync(lab9, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[0] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 10:
-                                    var lab10 = stackpadre.Children[2] as Label;
-                                    await scrollView.ScrollToAsync(lab10, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[2] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 11:
-                                    var lab11 = stackpadre.Children[4] as Label;
-                                    await scrollView.ScrollToAsync(lab11, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[4] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 12:
-                                    var lab12 = stackpadre.Children[6] as Label;
-                                    await scrollView.ScrollToAsync(lab12, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[6] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 13:
-                                    var lab13 = stackpadre.Children[8] as Label;
-                                    await scrollView.ScrollToAsync(lab13, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[8] as Label, ScrollToPosition.Start, true);
                                     break;
                             }
                         }
@@ -132,8 +122,8 @@ namespace ValviLor.Views
 
                 if (App.Help.paso > 14 && App.Help.paso <= 19)
                 {
-                    var tercer = ((ItemsView)Carrusel).ItemsSource as IList;
-                    var contentView = (tercer?.Count > 0) ? tercer[2] as ContentView : null;
+                    var paginas = Carrusel.ItemsSource as IList;
+                    var contentView = (paginas?.Count > 0) ? paginas[2] as ContentView : null;
                     var scrollView = contentView?.Children[0] as ScrollView;
 
                     if (scrollView != null)
@@ -144,24 +134,19 @@ namespace ValviLor.Views
                             switch (App.Help.paso)
                             {
                                 case 15:
-                                    var lab15 = stackpadre.Children[2] as Label;
-                                    await scrollView.ScrollToAsync(lab15, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[2] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 16:
-                                    var lab16 = stackpadre.Children[4] as Label;
-                                    await scrollView.ScrollToAsync(lab16, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[4] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 17:
-                                    var lab17 = stackpadre.Children[6] as Label;
-                                    await scrollView.ScrollToAsync(lab17, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[6] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 18:
-                                    var lab18 = stackpadre.Children[8] as Label;
-                                    await scrollView.ScrollToAsync(lab18, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[8] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 19:
-                                    var lab19 = stackpadre.Children[9] as Label;
-                                    await scrollView.ScrollToAsync(lab19, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[9] as Label, ScrollToPosition.Start, true);
                                     break;
 
                             }
@@ -171,8 +156,8 @@ namespace ValviLor.Views
 
                 if(App.Help.paso == 20)
                 {
-                    var segundo = ((ItemsView)Carrusel).ItemsSource as IList;
-                    var contentView = (segundo?.Count > 0) ? segundo[3] as ContentView : null;
+                    var paginas = Carrusel.ItemsSource as IList;
+                    var contentView = (paginas?.Count > 0) ? paginas[3] as ContentView : null;
                     var scrollView = contentView?.Children[0] as ScrollView;
 
                     if (scrollView != null)
@@ -180,16 +165,15 @@ namespace ValviLor.Views
                         var stackpadre = scrollView?.Children[0] as VerticalStackLayout;
                         if (stackpadre != null  && App.Help.paso == 20)
                         {
-                            var lab20 = stackpadre.Children[2] as Label;
-                            await scrollView.ScrollToAsync(lab20, ScrollToPosition.Start, true);
+                            await scrollView.ScrollToAsync(stackpadre.Children[2] as Label, ScrollToPosition.Start, true);
                         }
 
                     }
                 }
                 if (App.Help.paso > 20 && App.Help.paso <= 48)
                 {
-                    var segundo = ((ItemsView)Carrusel).ItemsSource as IList;
-                    var contentView = (segundo?.Count > 0) ? segundo[4] as ContentView : null;
+                    var paginas = Carrusel.ItemsSource as IList;
+                    var contentView = (paginas?.Count > 0) ? paginas[4] as ContentView : null;
                     var scrollView = contentView?.Children[0] as ScrollView;
 
                     if (scrollView != null)
@@ -200,64 +184,49 @@ namespace ValviLor.Views
                             switch (App.Help.paso)
                             {
                                 case 21:
-                                    var lab21 = stackpadre.Children[1] as Label;
-                                    await scrollView.ScrollToAsync(lab21, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[1] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 22:
-                                    var lab22 = stackpadre.Children[1] as Label;
-                                    await scrollView.ScrollToAsync(lab22, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[1] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 23:
-                                    var lab23 = stackpadre.Children[3] as Label;
-                                    await scrollView.ScrollToAsync(lab23, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[3] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 25:
-                                    var lab25 = stackpadre.Children[5] as Label;
-                                    await scrollView.ScrollToAsync(lab25, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[5] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 27:
-                                    var lab27 = stackpadre.Children[8] as Label;
-                                    await scrollView.ScrollToAsync(lab27, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[8] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 29:
-                                    var lab29 = stackpadre.Children[11] as Label;
-                                    await scrollView.ScrollToAsync(lab29, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[11] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 31:
-                                    var lab31 = stackpadre.Children[14] as Label;
-                                    await scrollView.ScrollToAsync(lab31, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[14] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 33:
-                                    var lab33 = stackpadre.Children[17] as Label;
-                                    await scrollView.ScrollToAsync(lab33, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[17] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 35:
-                                    var lab35 = stackpadre.Children[20] as Label;
-                                    await scrollView.ScrollToAsync(lab35, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[20] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 37:
-                                    var lab37 = stackpadre.Children[23] as Label;
-                                    await scrollView.ScrollToAsync(lab37, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[23] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 39:
-                                    var lab39 = stackpadre.Children[26] as Label;
-                                    await scrollView.ScrollToAsync(lab39, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[26] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 41:
-                                    var lab41 = stackpadre.Children[29] as Label;
-                                    await scrollView.ScrollToAsync(lab41, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[29] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 43:
-                                    var lab43 = stackpadre.Children[32] as Label;
-                                    await scrollView.ScrollToAsync(lab43, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[32] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 45:
-                                    var lab45 = stackpadre.Children[35] as Label;
-                                    await scrollView.ScrollToAsync(lab45, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[35] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 47:
-                                    var lab47 = stackpadre.Children[38] as Label;
-                                    await scrollView.ScrollToAsync(lab47, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[38] as Label, ScrollToPosition.Start, true);
                                     break;
 
                             }
@@ -267,8 +236,8 @@ namespace ValviLor.Views
                 }
                 if (App.Help.paso >= 51 && App.Help.paso <= 55)
                 {
-                    var tercer = ((ItemsView)Carrusel).ItemsSource as IList;
-                    var contentView = (tercer?.Count > 0) ? tercer[5] as ContentView : null;
+                    var paginas = Carrusel.ItemsSource as IList;
+                    var contentView = (paginas?.Count > 0) ? paginas[5] as ContentView : null;
                     var scrollView = contentView?.Children[0] as ScrollView;
 
                     if (scrollView != null)
@@ -279,12 +248,10 @@ namespace ValviLor.Views
                             switch (App.Help.paso)
                             {
                                 case 51:
-                                    var lab51 = stackpadre.Children[2] as Label;
-                                    await scrollView.ScrollToAsync(lab51, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[2] as Label, ScrollToPosition.Start, true);
                                     break;
                                 case 52:
-                                    var lab52 = stackpadre.Children[4] as Label;
-                                    await scrollView.ScrollToAsync(lab52, ScrollToPosition.Start, true);
+                                    await scrollView.ScrollToAsync(stackpadre.Children[4] as Label, ScrollToPosition.Start, true);
                                     break;
                             }
                         }
