@@ -10,8 +10,8 @@ public partial class Novena : ContentPage
 
     private VerticalStackLayout CreateNovenaContent()
     {
-        Label Gloria32 = CreateLabel(nameof(NovenaVM.Gloria), Color.FromArgb("#8B0000"));
-        Label GloriaTitle = CreateLabel(nameof(NovenaVM.Gloria), Color.FromArgb("#00008B"));
+        Label Gloria = CreateLabel(nameof(NovenaVM.Gloria), Color.FromArgb("#8B0000"));
+        Label Gloria2 = CreateLabel(nameof(NovenaVM.Gloria), Color.FromArgb("#00008B"));
         TituloPaginaMisterio0 = CreateTitleLabel(nameof(NovenaVM.TituloPaginaMisterio0), Color.FromArgb("#003F91"));
         Label OracionSantisimaVirgen = CreateLabel(nameof(NovenaVM.OracionSantisimaVirgen), Color.FromArgb("#000000"));
         Label AveMaria = CreateLabel(nameof(NovenaVM.AveMaria), Color.FromArgb("#000000"));
@@ -20,8 +20,8 @@ public partial class Novena : ContentPage
         TituloPaginaMisterio1 = CreateTitleLabel(nameof(NovenaVM.TituloPaginaMisterio1), Color.FromArgb("#003F91"));
         Label OracionSanJose = CreateLabel(nameof(NovenaVM.OracionSanJose), Color.FromArgb("#000000"));
         Label PadreNuestro = CreateLabel(nameof(NovenaVM.PadreNuestro), Color.FromArgb("#00008B"));
-        Label AveMaria11 = CreateLabel(nameof(NovenaVM.AveMaria), Color.FromArgb("#000000"));
-        Label Gloria = CreateLabel(nameof(NovenaVM.Gloria), Color.FromArgb("#8B0000"));
+        Label AveMaria4 = CreateLabel(nameof(NovenaVM.AveMaria), Color.FromArgb("#000000"));
+        Label Gloria3 = CreateLabel(nameof(NovenaVM.Gloria), Color.FromArgb("#8B0000"));
         TituloPaginaMisterio2 = CreateTitleLabel(nameof(NovenaVM.TituloPaginaMisterio2), Color.FromArgb("#003F91"));
         Consideracion = CreateLabel(nameof(NovenaVM.Consideracion), Color.FromArgb("#00008B"));
         TituloPaginaMisterio3 = CreateTitleLabel(nameof(NovenaVM.TituloPaginaMisterio3), Color.FromArgb("#003F91"));
@@ -36,8 +36,8 @@ public partial class Novena : ContentPage
         {
             Children =
             {
-                Gloria32,
-                GloriaTitle,
+                Gloria,
+                Gloria2,
                 TituloPaginaMisterio0,
                 OracionSantisimaVirgen,
                 AveMaria,
@@ -46,8 +46,8 @@ public partial class Novena : ContentPage
                 TituloPaginaMisterio1,
                 OracionSanJose,
                 PadreNuestro,
-                AveMaria11,
-                Gloria,
+                AveMaria4,
+                Gloria3,
                 TituloPaginaMisterio2,
                 Consideracion,
                 TituloPaginaMisterio3,
