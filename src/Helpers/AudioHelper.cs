@@ -17,5 +17,5 @@ public class AudioHelper : ObservableObject
         set => SetProperty(ref _paso, value);
     }
 
-    public List<string> ListaRosario { get; } = Enumerable.Range(1, ultimoPaso).Select(n => $"novena_{n:00}.mp3").ToList();
+    public List<string> ListaAudios { get; } = Enumerable.Range(1, ultimoPaso).Select(n => $"novena_{n:00}.mp3").ToList();
 }

@@ -82,11 +82,11 @@ public class NovenaTests
 
         phone.Input("2");
         Assert.Equal(MediaElementState.Playing, AudioService.mediaElement.CurrentState);
-        Assert.Equal(App.Help.ListaRosario[0], AudioService.mediaElement.Source!.ToString());
+        Assert.Equal(App.Help.ListaAudios[0], AudioService.mediaElement.Source!.ToString());
         for (var i = 0; i < 4; i++)
             phone.Input("4");
         Assert.Equal(5, App.Help.paso);
-        Assert.Equal(App.Help.ListaRosario[4], AudioService.mediaElement.Source!.ToString());
+        Assert.Equal(App.Help.ListaAudios[4], AudioService.mediaElement.Source!.ToString());
         Assert.Contains(">> Oración para todos los días", phone.Screen());
         phone.Input("1");
         Assert.Equal(4, App.Help.paso);

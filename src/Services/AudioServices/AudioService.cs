@@ -61,7 +61,7 @@ namespace ValviLor.Services.AudioServices
                     if (Paso == 0)
                         return;
 
-                    string Filename = Help.ListaRosario[Paso - 1];
+                    string Filename = Help.ListaAudios[Paso - 1];
                     mediaElement.Source = MediaSource.FromResource(Filename);
 
                     mediaElement.Play();
